@@ -297,6 +297,7 @@ namespace PartsComposition
                 ExportGfxPath = exp.ExportGfxPath,
                 Size = exp.Size,
                 Tree = exp.Tree,
+                FileGuid = exp.FileGuid,
             };
             // Tree's setter already builds TreeNode; this rebuild gives a fresh node set from the
             // export data.

@@ -179,7 +179,7 @@ namespace PartsComposition.CustomUI
             // 
             this.tscPointerColor.AutoSize = false;
             this.tscPointerColor.ButtonDisplayStyle = OfficePickers.ColorPicker.ToolStripColorPickerDisplayType.TextAndIcon;
-            this.tscPointerColor.Color = System.Drawing.Color.ForestGreen;
+            this.tscPointerColor.Color = global::PartsComposition.Properties.Settings.Default.CenterSelectColor;
             this.tscPointerColor.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.tscPointerColor.Image = global::PartsComposition.Properties.Resources.views_16;
             this.tscPointerColor.ImageTransparentColor = System.Drawing.Color.Magenta;

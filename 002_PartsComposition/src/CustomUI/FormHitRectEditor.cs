@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 using TorlaRio;
 using PartsComposition.Properties;
 
@@ -35,17 +34,12 @@ namespace PartsComposition.CustomUI
 
         private const int MAX_HITRECT = 16;
 
-        [DllImport("user32.dll")]
-        private static extern short GetAsyncKeyState(int vKey);
-        private const int VK_SHIFT = 0x10;
-        private const int VK_CONTROL = 0x11;
-
         public FormHitRectEditor()
         {
             InitializeComponent();
             this.toolbaritems = new ToolStripButton[] {
-                this.tsbToolAdd,
-                this.tsbToolSelect
+                this.tsbToolSelect,
+                this.tsbToolAdd
             };
         }
 
@@ -318,7 +312,7 @@ namespace PartsComposition.CustomUI
             if (e.Button == MouseButtons.Left)
             {
                 // Shift is read from the keyboard because MouseEventArgs carries no modifier keys.
-                bool shifted = !((GetAsyncKeyState(VK_SHIFT) == 0));
+                bool shifted = (Control.ModifierKeys & Keys.Shift) != 0;
                 switch (_submode)
                 {
                     case MODE_MOVERECT1:
