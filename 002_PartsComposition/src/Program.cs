@@ -64,7 +64,7 @@ namespace PartsComposition
                 return 1;
             }
 
-            // Mono writes a setting that still holds its default value as an empty value, so each one gets its own value first.
+            // Mono saves a setting still at its default as an empty value, so each gets its own value first.
             foreach (SettingsProperty p in Settings.Default.Properties)
             {
                 Settings.Default[p.Name] = Settings.Default[p.Name];
