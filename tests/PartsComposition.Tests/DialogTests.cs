@@ -77,6 +77,7 @@ namespace PartsComposition.Tests
             using (var editor = new FormGraphicCenterEditor(new Bitmap(32, 32), new Point(1, 1)))
             {
                 editor.Show();
+                Assert.True(Field<ToolStripTextBox>(editor, "tstCenterX").TextBox.Width >= 65);
 
                 Handle(editor, "pbView_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 7, 9, 0));
                 Assert.Equal(new Point(3, 4), editor.ReturnValue);

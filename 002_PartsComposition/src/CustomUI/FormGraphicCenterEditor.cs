@@ -26,6 +26,9 @@ namespace PartsComposition.CustomUI
         public FormGraphicCenterEditor(Image sourceGraphic, Point initialCenter)
         {
             InitializeComponent();
+            // Mono sizes a ToolStripTextBox from its text, so it needs the designer's width as a minimum.
+            this.tstCenterX.TextBox.MinimumSize = new Size(65, 0);
+            this.tstCenterY.TextBox.MinimumSize = new Size(65, 0);
             this.baseGraphic = sourceGraphic;
             this.pbView.Width = (int)(this.baseGraphic.Width * this.Zoom);
             this.pbView.Height = (int)(this.baseGraphic.Height * this.Zoom);
