@@ -77,12 +77,12 @@ namespace PartsComposition.Tests
             using (var editor = new FormGraphicCenterEditor(new Bitmap(32, 32), new Point(1, 1)))
             {
                 editor.Show();
-                Assert.True(Field<ToolStripTextBox>(editor, "tstCenterX").TextBox.Width >= 65);
+                var centerX = Field<ToolStripTextBox>(editor, "tstCenterX");
+                Assert.True(centerX.TextBox.Width >= 65);
 
                 Handle(editor, "pbView_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 7, 9, 0));
                 Assert.Equal(new Point(3, 4), editor.ReturnValue);
 
-                var centerX = Field<ToolStripTextBox>(editor, "tstCenterX");
                 centerX.Text = "x";
                 Handle(editor, "tstCenterPos_Leave", centerX, EventArgs.Empty);
                 Assert.Equal("3", centerX.Text);
