@@ -161,8 +161,8 @@ namespace PartsComposition
         {
 
             var f = from p in PartsList.Values where p.LuaName == lname select p;
-            // First() throws when no part has this LuaName.
-            return SearchNodes(f.First(), root, out answer);
+            // No part with this LuaName gives null, which SearchNodes answers with false.
+            return SearchNodes(f.FirstOrDefault(), root, out answer);
 
         } 
 
@@ -188,6 +188,7 @@ namespace PartsComposition
             Graphics imgGraphics = Graphics.FromImage(target);
             imgGraphics.PageUnit = GraphicsUnit.Pixel;
             DrawTo(imgGraphics, previewmode);
+            imgGraphics.Dispose();
         }
 
         public void DrawTo(Graphics g, bool previewmode=true)
@@ -219,6 +220,7 @@ namespace PartsComposition
         {
             Graphics imgGraphics = Graphics.FromImage(target);
             DrawBoundsTo(imgGraphics);
+            imgGraphics.Dispose();
         }
 
         public void DrawBoundsTo(Graphics g)
@@ -262,6 +264,7 @@ namespace PartsComposition
             // The viewport origin is passed as the offset so the part at (viewport.X, viewport.Y)
             // lands at (0,0) of the bitmap.
             DrawTo(imgGraphics, viewport.X, viewport.Y, previewmode);
+            imgGraphics.Dispose();
             return bmp;
         }
 

@@ -96,10 +96,13 @@ namespace PartsComposition
                 {
                     if (p.Key == null)
                     {
-                        // Parts saved without a key get one from the hash of their file name; two
-                        // parts with the same file name then share a key and Add throws on the
-                        // duplicate.
+                        // Parts saved without a key get one from the hash of their file name; a
+                        // second part with the same file name gets "_" appended until the key is free.
                         p.Key = p.FileName.GetHashCode().ToString(CultureInfo.InvariantCulture);
+                        while (ret.ContainsKey(p.Key))
+                        {
+                            p.Key += "_";
+                        }
                     }
                     ret.Add(p.Key, p);
                 }

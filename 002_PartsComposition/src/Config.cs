@@ -9,6 +9,7 @@ namespace PartsComposition
             var editwin = new PartsComposition.CustomUI.FlagNameEditor();
             // Modal; returns only after the flag name editor is closed.
             editwin.ShowDialog();
+            editwin.Dispose();
         }
     }
 }

@@ -63,6 +63,9 @@ namespace PartsComposition.Tests
             Assert.Equal(0, ((Bitmap)second.Snapshot).GetPixel(1, 1).A);
             Assert.Equal(guid, loaded.FileGuid);
             Assert.Equal("_2nd_part", second.LuaName);
+
+            var keyless = new CompositionExport { PartsList = new[] { new Parts { FileName = "x.png" }, new Parts { FileName = "x.png" } } };
+            Assert.Equal(2, keyless.GetPartsDictionary().Count);
         }
 
         [Fact]
@@ -92,6 +95,7 @@ namespace PartsComposition.Tests
 
             Assert.True(c.SearchNodesByLuaName("_2nd_part", c.TreeNode.Nodes, out node));
             Assert.Equal("2nd part", node.Text);
+            Assert.False(c.SearchNodesByLuaName("nobody", c.TreeNode.Nodes, out node));
         }
 
         [Fact]

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using PartsComposition.CustomUI;
 using PartsComposition.Properties;
@@ -68,6 +70,18 @@ namespace PartsComposition.Tests
                 Assert.Empty(rects);
                 Assert.False(Field<ToolStripButton>(editor, "tsbRectMoveR").Enabled);
                 Assert.Empty((List<HitRect>)editor.BackupValue);
+
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Field<ToolStripMenuItem>(editor, "tsmZoom400").PerformClick();
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+                Assert.Equal(256, Field<PictureBox>(editor, "pbView").Width);
             }
         }
 

@@ -59,7 +59,8 @@ namespace PartsComposition.CustomUI
         private void pbView_Paint(object sender, PaintEventArgs e)
         {
             ((Bitmap)baseGraphic).SetResolution(e.Graphics.DpiX, e.Graphics.DpiY);
-            Brush backgroundBrush = new TextureBrush(Properties.Resources.background, WrapMode.Tile);
+            Image backgroundImage = Properties.Resources.background;
+            Brush backgroundBrush = new TextureBrush(backgroundImage, WrapMode.Tile);
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
             e.Graphics.ScaleTransform(Zoom, Zoom);
             e.Graphics.FillRectangle(backgroundBrush, 0, 0, this.pbView.Width, this.pbView.Height);
@@ -67,6 +68,9 @@ namespace PartsComposition.CustomUI
             Pen pen = new Pen(this.tscPointerColor.Color, 1);
             e.Graphics.DrawLine(pen, _center.X - 4, _center.Y, _center.X + 4, _center.Y);
             e.Graphics.DrawLine(pen, _center.X, _center.Y - 4, _center.X, _center.Y + 4);
+            pen.Dispose();
+            backgroundBrush.Dispose();
+            backgroundImage.Dispose();
         }
 
         /// <summary>

@@ -87,8 +87,9 @@ namespace PartsComposition.CustomUI
         {
             ((Bitmap)_pt.Snapshot).SetResolution(e.Graphics.DpiX, e.Graphics.DpiY);
 
+            var backgroundImage = global::PartsComposition.Properties.Resources.background;
             var background = new System.Drawing.TextureBrush(
-                        global::PartsComposition.Properties.Resources.background,
+                        backgroundImage,
                         System.Drawing.Drawing2D.WrapMode.Tile);
 
             // From here on, drawing uses image pixels. Pens, and the 5-pixel handles, grow with
@@ -127,6 +128,8 @@ namespace PartsComposition.CustomUI
                     r = new Rectangle(_rects[i].Left, _rects[i].Top, 5, 5);
                     e.Graphics.FillRectangle(brush_handle, r);
                     e.Graphics.DrawRectangle(pen_handle, r);
+                    pen_handle.Dispose();
+                    brush_handle.Dispose();
                 }
             }
 
@@ -138,13 +141,18 @@ namespace PartsComposition.CustomUI
             {
                 e.Graphics.DrawRectangle(pen_rubberband, _rubberband.Rectangle);
             }
+            pen_rubberband.Dispose();
+            pen_selected.Dispose();
+            pen_regular.Dispose();
+            background.Dispose();
+            backgroundImage.Dispose();
         }
 
         private void tsmZoomItems_Click(object sender, EventArgs e)
         {
             var item = (ToolStripMenuItem)sender;
             // The zoom factor comes from the item's Tag, for example "2.0".
-            _zoom = float.Parse((string)item.Tag);
+            _zoom = float.Parse((string)item.Tag, System.Globalization.CultureInfo.InvariantCulture);
             pbView.Width = (int)(_pt.Snapshot.Width * _zoom);
             pbView.Height = (int)(_pt.Snapshot.Height * _zoom);
             pbView.Refresh();
