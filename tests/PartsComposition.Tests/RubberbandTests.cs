@@ -72,6 +72,32 @@ namespace PartsComposition.Tests
         }
 
         [Fact]
+        public void HandlesFollowSetupOffsetMoveAndClear()
+        {
+            var band = new Rubberband();
+
+            band.Setup(new Point(10, 10), new Size(40, 30));
+            Assert.True(band.MouseDownEvent(At(52, 42)));
+            band.MouseUpEvent(At(52, 42));
+
+            band.Offset(new Size(100, 0));
+            Assert.True(band.MouseDownEvent(At(152, 42)));
+            band.MouseUpEvent(At(152, 42));
+
+            // After a confirmed move the snapshot is stale; Move still lands where asked.
+            band.MouseDownEvent(At(120, 20));
+            band.MouseMoveEvent(At(140, 20));
+            band.MouseUpEvent(At(140, 20));
+            band.Move(0, 0);
+            Assert.Equal(new Rectangle(0, 0, 40, 30), band.Rectangle);
+            Assert.True(band.MouseDownEvent(At(42, 32)));
+            band.MouseUpEvent(At(42, 32));
+
+            band.Clear();
+            Assert.False(band.MouseDownEvent(At(42, 32)));
+        }
+
+        [Fact]
         public void ExtensionsMeasureDistanceAndChangeAlpha()
         {
             Assert.Equal(5.0, new Point(0, 0).DistanceFrom(new Point(3, 4)));

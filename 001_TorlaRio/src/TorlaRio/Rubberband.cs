@@ -302,14 +302,16 @@ namespace TorlaRio
 		}
 
 		/// <summary>
-		/// The delta is measured from the current Left and Top but applied to the snapshot, so the
-		/// result lands at (x, y) only when the two agree.
+		/// The current edges are snapshotted first, so the delta from the current Left and Top
+		/// lands the rectangle at (x, y).
 		/// </summary>
 		public void Move(int x, int y)
 		{
+			Snapshot();
 			int dx = x - Left;
 			int dy = y - Top;
 			MoveRelative(dx, dy);
+			UpdateHandleRectangle();
 		}
 
 		public void Move(Point p)
@@ -323,6 +325,7 @@ namespace TorlaRio
 			Right += x;
 			Top += y;
 			Bottom += y;
+			UpdateHandleRectangle();
 		}
 
 		/// <summary>
@@ -374,11 +377,12 @@ namespace TorlaRio
 			set
 			{
 				_enabled = value;
-				// Disabling mid-drag restores the snapshot and drops to Idle; Result is left as it
-				// was.
+				// Disabling mid-drag restores the snapshot, clears the pressed handle and drops to
+				// Idle; Result is left as it was.
 				if (!_enabled && _state != HandleStatus.Idle)
 				{
 					Revert();
+					_clickedhandle = HandlePosition.None;
 					_state = HandleStatus.Idle;
 				}
 			}
@@ -561,6 +565,7 @@ namespace TorlaRio
 			Bottom = pt.Y + sz.Height;
 
 			Snapshot();
+			UpdateHandleRectangle();
 
 			_clickedhandle = HandlePosition.None;
 			_state = HandleStatus.Idle;
@@ -573,12 +578,14 @@ namespace TorlaRio
 			Right += offs.Width;
 			Top += offs.Height;
 			Bottom += offs.Height;
+			UpdateHandleRectangle();
 		}
 
 		public void Clear()
 		{
 			Left = Right = Top = Bottom = 0;
 			Snapshot();
+			UpdateHandleRectangle();
 
 			_clickedhandle = HandlePosition.None;
 			_state = HandleStatus.Idle;
