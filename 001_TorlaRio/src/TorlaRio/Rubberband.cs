@@ -840,14 +840,14 @@ namespace TorlaRio
 				return;
 
 
-			Brush brush = new SolidBrush(HandleFillColor);
-			Brush outline = new SolidBrush(HandleOutlineColor);
+			using Brush brush = new SolidBrush(HandleFillColor);
+			using Brush outline = new SolidBrush(HandleOutlineColor);
 
-			Pen outlinePen = new Pen(outline);
-			Pen fillPen = new Pen(brush);
+			using Pen outlinePen = new Pen(outline);
+			using Pen fillPen = new Pen(brush);
 
-			Pen whitePen = new Pen(Color.White);
-			Pen blackPen = new Pen(Color.Black)
+			using Pen whitePen = new Pen(Color.White);
+			using Pen blackPen = new Pen(Color.Black)
 			{
 				DashStyle = DashStyle.Dot
 			};
@@ -885,11 +885,11 @@ namespace TorlaRio
 			if (!Visible)
 				return;
 
-			Brush brush = new SolidBrush(HandleFillColor);
-			Brush outline = new SolidBrush(HandleOutlineColor);
+			using Brush brush = new SolidBrush(HandleFillColor);
+			using Brush outline = new SolidBrush(HandleOutlineColor);
 
-			Pen outlinePen = new Pen(outline);
-			Pen fillPen = new Pen(brush);
+			using Pen outlinePen = new Pen(outline);
+			using Pen fillPen = new Pen(brush);
 
 			if (_state != HandleStatus.Idle && _state != HandleStatus.MovePending && _state != HandleStatus.ResizePending)
 				return;
