@@ -241,7 +241,7 @@ namespace PartsComposition
         {
             // Returns every unlocked part whose screen rect touches the region, even partly; an
             // empty array if none.
-            return (from pt in PartsList.Values select new { pt = pt, rpt = pt.ScreenRect } into c where c.rpt.IntersectsWith(r) && (c.pt.Locked == false) select c.pt).ToArray();
+            return (from pt in PartsList.Values where pt.ScreenRect.IntersectsWith(r) && (pt.Locked == false) select pt).ToArray();
         }
 
         public System.Drawing.Bitmap GetCompositionPart(Rectangle viewport, bool previewmode = true)
@@ -334,7 +334,7 @@ namespace PartsComposition
         {
             // A default (all-zero) Guid means the layout was never saved with an id, so one is
             // assigned on the first save and kept afterwards.
-            if (FileGuid.ToString("D") == "00000000-0000-0000-0000-000000000000")
+            if (FileGuid == Guid.Empty)
             {
                 FileGuid = Guid.NewGuid();
             }
