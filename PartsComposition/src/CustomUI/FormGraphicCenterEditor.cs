@@ -125,7 +125,7 @@ namespace PartsComposition.CustomUI
         {
             if (e.Button == MouseButtons.Left || e.Button == MouseButtons.Right)
             {
-                PointF cursorPoint = (PointF)e.Location;
+                PointF cursorPoint = e.Location;
                 // Converts view pixels to image pixels. The int cast truncates, so at zoom 2.0 a
                 // view x of 7 becomes 3.5 and then 3.
                 cursorPoint = new PointF(cursorPoint.X / Zoom, cursorPoint.Y / Zoom);
@@ -141,7 +141,7 @@ namespace PartsComposition.CustomUI
 
         private void pbView_MouseMove(object sender, MouseEventArgs e)
         {
-            PointF cursorPoint = (PointF)e.Location;
+            PointF cursorPoint = e.Location;
             cursorPoint = new PointF(cursorPoint.X / Zoom, cursorPoint.Y / Zoom);
             var relative = new Point((int)cursorPoint.X, (int)cursorPoint.Y);
             relative.Offset(-this._center.X, -this._center.Y);
@@ -158,7 +158,7 @@ namespace PartsComposition.CustomUI
             // sets it only on press.
             if (e.Button == MouseButtons.Right)
             {
-                PointF cursorPoint2 = (PointF)e.Location;
+                PointF cursorPoint2 = e.Location;
                 cursorPoint2 = new PointF(cursorPoint2.X / Zoom, cursorPoint2.Y / Zoom);
                 this._center.X = (int)cursorPoint2.X;
                 this._center.Y = (int)cursorPoint2.Y;

@@ -305,12 +305,12 @@ namespace PartsComposition.CustomUI
             }
         }
 
-        private void toolNewRect_MouseMove(object sender, MouseEventArgs e, Point Location)
+        private void toolNewRect_MouseMove(object sender, MouseEventArgs e, Point location)
         {
             if (e.Button == MouseButtons.Left && _submode == MODE_NEWRECT1)
             {
                 // Resize rubberband from origin
-                _rubberband.ResizeSW(Location);
+                _rubberband.ResizeSW(location);
                 pbView.Refresh();
             }
         }
