@@ -332,7 +332,7 @@ namespace TorlaRio
 		/// Swaps edges so Left &lt;= Right and Top &lt;= Bottom for both the live and snapshot
 		/// values, e.g. a source rectangle with negative width.
 		/// </summary>
-		private void validate_coods()
+		private void validate_coords()
 		{
 			if (_origLeft > _origRight)
 			{
@@ -423,7 +423,7 @@ namespace TorlaRio
 			Top = _origTop = rectSrc.Top;
 			Bottom = _origBottom = rectSrc.Bottom;
 
-			validate_coods();
+			validate_coords();
 
 			RectLimit = rectLimit;
 
@@ -720,8 +720,7 @@ namespace TorlaRio
 			switch (_state)
 			{
 				case HandleStatus.Idle:
-					Rectangle r = Rectangle;
-					if (r.Contains(overrideLocation))
+					if (Rectangle.Contains(overrideLocation))
 					{
 						cursor = Cursors.SizeAll;
 					}
